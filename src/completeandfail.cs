@@ -36,7 +36,6 @@ public class completeandfail : MonoBehaviour {
 				PlayerPrefs.Save ();
 				print ("prefs");
 			}
-			Time.timeScale = 0;
 			StartCoroutine(levelcomplete());
 		}
 		// There is no flag here, so every fail hit runs again.
