@@ -45,7 +45,8 @@ public class Mainmainu : MonoBehaviour {
 		
 		
 		pauser.SetActive(true);
-		// Mutes through the global volume and freezes time. Resume and Restart restore both.
+		// Mutes through the global volume and freezes time. Resume and Restart restore both, Resume
+		// to the volume that Sound last set.
 		AudioListener.volume=0;
 		Time.timeScale = 0;
 		
@@ -71,7 +72,7 @@ public class Mainmainu : MonoBehaviour {
 		pauser.SetActive(false);
 		Time.timeScale = 1;
 		GetComponent<AudioSource>().Play();
-		AudioListener.volume=1;
+		AudioListener.volume=volume ? 0 : 1;
 		
 		
 	}
