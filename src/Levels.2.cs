@@ -11,16 +11,16 @@ public class Levels : MonoBehaviour {
 	public static int levelno = new int();
 	public GameObject LoadingPanel;
 	public GameObject [] lockImages;
-	public static int var = new int();
+	public static int levelsCleared = new int();
 
 	
 	// Use this for initialization
 	void Start () {
-		var = PlayerPrefs.GetInt ("LevelsCleared");
-		Debug.Log ("PlayerValue " + var);
+		levelsCleared = PlayerPrefs.GetInt ("LevelsCleared");
+		Debug.Log ("PlayerValue " + levelsCleared);
 		// Hides the first LevelsCleared minus 1 locks. For example, 4 hides lockImages 0 to 2, and
 		// 0 or 1 hides none. lockImages needs at least that many entries.
-		for (int i = 0; i < var - 1; i++) {
+		for (int i = 0; i < levelsCleared - 1; i++) {
 			lockImages[i].SetActive (false);
 
 		}

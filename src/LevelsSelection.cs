@@ -16,7 +16,7 @@ public class LevelsSelection : MonoBehaviour {
 	/// <summary>
 	/// Read once when this component is created, so later changes to levelno are not seen here.
 	/// </summary>
-	int var = Levels.levelno;
+	int levelno = Levels.levelno;
 
 
 
@@ -46,52 +46,52 @@ public class LevelsSelection : MonoBehaviour {
 		Level10.SetActive (false);
 
 		// If levelno is outside 1 to 10, every level object stays hidden.
-		if (var == 1) 
+		if (levelno == 1) 
 		{
 			Level1.SetActive (true);
 				Debug.Log ("Level-1");
 		}
-		if (var == 2) 
+		if (levelno == 2) 
 		{
 			Level2.SetActive (true);
 				Debug.Log ("Level-2");
 		}
-		if (var == 3) 
+		if (levelno == 3) 
 		{
 			Level3.SetActive (true);
 				Debug.Log ("Level-3");
 		}
-		if (var == 4) 
+		if (levelno == 4) 
 		{
 			Level4.SetActive (true);
 				Debug.Log ("Level-4");
 		}
-		if (var == 5) 
+		if (levelno == 5) 
 		{
 			Level5.SetActive (true);
 				Debug.Log ("Level-5");
 		}
-		if (var == 6) 
+		if (levelno == 6) 
 		{
 			Level6.SetActive (true);
 				Debug.Log ("Level-6");
 		}
-		if (var == 7) 
+		if (levelno == 7) 
 		{
 			Level7.SetActive (true);
 				Debug.Log ("Level-7");
 		}
-		if (var == 8) 
+		if (levelno == 8) 
 		{
 			Level8.SetActive (true);
 				Debug.Log ("Level-8");
 		}
-		if (var == 9) 
+		if (levelno == 9) 
 		{
 			Level9.SetActive (true);
 				Debug.Log ("Level-9");
 		}
-		if (var == 10) 
+		if (levelno == 10) 
 		{
 			Level10.SetActive (true);
 				Debug.Log ("Level-10");

@@ -12,10 +12,10 @@ public class Levelselection : MonoBehaviour {
 		// otherwise leave this menu frozen.
 		Time.timeScale=1;
 
-		int ii=PlayerPrefs.GetInt("count");
+		int count=PlayerPrefs.GetInt("count");
 
 		// Same unlock rule as levels: count must not exceed lockImages.Length.
-		for(int i=0;i<ii;i++)
+		for(int i=0;i<count;i++)
 		{
 			lockImages[i].SetActive(false);
 

@@ -21,10 +21,10 @@ public class completeandfail : MonoBehaviour {
 
 
 	}
-	public void OnCollisionEnter (Collision bus)
+	public void OnCollisionEnter (Collision col)
 	{
 		// finish blocks repeat hits with the finish object from running the save again.
-		if(bus.gameObject.tag == "Finished"  && !finish) 
+		if(col.gameObject.tag == "Finished"  && !finish) 
 		{
 			finish = true;
 			Debug.Log ("Level Completed.!!!");
@@ -39,7 +39,7 @@ public class completeandfail : MonoBehaviour {
 			StartCoroutine(levelcomplete());
 		}
 		// There is no flag here, so every fail hit runs again.
-		if (bus.gameObject.tag == "levelfail") 
+		if (col.gameObject.tag == "levelfail") 
 		{
 			levelfail.SetActive (true);
 			Debug.Log ("level fail");

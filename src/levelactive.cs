@@ -40,7 +40,7 @@ public class levelactive : MonoBehaviour {
 	/// The field initializer reads the static value when the component is created. That happens
 	/// after the menu has set levelno.
 	/// </summary>
-	int var =  Levelselection.levelno;
+	int levelno =  Levelselection.levelno;
 	// Use this for initialization
 	void Start () {
 		LevelSelection();
@@ -56,7 +56,7 @@ public class levelactive : MonoBehaviour {
 	/// Values outside 1 to 10 activate nothing. Each match shows its task banner for 3 seconds.
 	/// </summary>
 	public void LevelSelection(){
-		if(var==1)
+		if(levelno==1)
 		{
 			Level1.SetActive(true);
 			Task1.SetActive(true);
@@ -64,57 +64,57 @@ public class levelactive : MonoBehaviour {
 
 			StartCoroutine (TaskDisable());
 		}
-		if(var==2)
+		if(levelno==2)
 		{
 			Level2.SetActive(true);
 			Task2.SetActive(true);
 
 			StartCoroutine (TaskDisable2());
 		}
-		if(var==3)
+		if(levelno==3)
 		{
 			Level3.SetActive(true);
 			Task3.SetActive(true);
 
 			StartCoroutine (TaskDisable3());
 		}
-		if(var==4)
+		if(levelno==4)
 		{
 			Level4.SetActive(true);
 			Task4.SetActive(true);
 			StartCoroutine (TaskDisable4());
 		}
-		if(var==5)
+		if(levelno==5)
 		{
 			Level5.SetActive(true);
 			Task5.SetActive(true);
 			StartCoroutine (TaskDisable5());
 		}
-		if(var==6)
+		if(levelno==6)
 		{
 			Level6.SetActive(true);
 			Task6.SetActive(true);
 			StartCoroutine (TaskDisable6());
 		}
-		if(var==7)
+		if(levelno==7)
 		{
 			Level7.SetActive(true);
 			Task7.SetActive(true);
 			StartCoroutine (TaskDisable7());
 		}
-		if(var==8)
+		if(levelno==8)
 		{
 			Level8.SetActive(true);
 			Task8.SetActive(true);
 			StartCoroutine (TaskDisable8());
 		}
-		if(var==9)
+		if(levelno==9)
 		{
 			Level9.SetActive(true);
 			Task9.SetActive(true);
 			StartCoroutine (TaskDisable9());
 		}
-		if(var==10)
+		if(levelno==10)
 		{
 			Level10.SetActive(true);
 			Task10.SetActive(true);
