@@ -8,10 +8,10 @@ using UnityEngine.SceneManagement;
 
 public class Levels : MonoBehaviour {
 
-	public static int levelno = new int();
+	public static int levelno;
 	public GameObject LoadingPanel;
 	public GameObject [] lockImages;
-	public static int levelsCleared = new int();
+	public static int levelsCleared;
 
 	
 	// Use this for initialization

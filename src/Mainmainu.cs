@@ -31,7 +31,7 @@ public class Mainmainu : MonoBehaviour {
 	void Update () {
  
 		// Escape is the Android back button, and it opens the quit prompt.
-		if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			
 			Quite.SetActive(true);
